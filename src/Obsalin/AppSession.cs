@@ -1,0 +1,72 @@
+/*
+ * A mutable state holder: the constructor gives each setting a starting value and each collection
+ * an empty list, so callers can add to them without null checks, and SetData swaps in whole result
+ * and log lists while stamping the change time.
+ */
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+
+namespace Obsalin
+{
+    public class AppSession
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public string LastProcess { get; set; }
+        public string SearchKeyword { get; set; }
+        public string Category { get; set; }
+        public int TargetLimit { get; set; }
+        public bool IsDebug { get; set; }
+        public bool IsLoadImage { get; set; }
+        public int Page { get; set; }
+        public int ScrollKe { get; set; }
+        public bool IsProcessing { get; set; }
+        public bool IsStopScroll { get; set; }
+        public AppSettings Cfg { get; set; }
+        public List<LeadTarget> Targets { get; set; }
+        public List<Lead> Results { get; set; }
+        public List<Log> Logs { get; set; }
+        public List<string> ListIds { get; set; }
+        public List<string> ListIdsStr { get; set; }
+        public int JmlInsert { get; set; }
+        public int JmlUpdate { get; set; }
+        public int JmlIgnored { get; set; }
+        public DateTime LastUpdate { get; set; }
+
+        /// <summary>
+        /// cfg is stored as given, without a null check; the counters start at zero, while Page and
+        /// ScrollKe start at one.
+        /// </summary>
+        public AppSession(string code, string name, AppSettings cfg)
+        {
+            Code = code;
+            Name = name;
+            LastProcess = "";
+            SearchKeyword = ""; Category = "";
+            TargetLimit = 10;
+            IsDebug = false;
+            IsLoadImage = false;
+            Page = 1;
+            ScrollKe = 1;
+            IsProcessing = false;
+            IsStopScroll = false;
+            Cfg = cfg;
+            Targets = new List<LeadTarget>();
+            Results = new List<Lead>();
+            Logs = new List<Log>();
+            ListIds = new List<string>();
+            ListIdsStr = new List<string>();
+            JmlInsert = 0;
+            JmlUpdate = 0;
+            JmlIgnored = 0;
+            // LastUpdate is kept in UTC, so showing it in local time needs a conversion.
+            LastUpdate = DateTime.UtcNow;
+        }
+        /// <summary>
+        /// Stores the caller's lists themselves rather than copies, so later edits to them show
+        /// here, and a null argument leaves that list null.
+        /// </summary>
+        public void SetData(List<Lead> results, List<Log> logs) { Results = results; Logs = logs; LastUpdate = DateTime.UtcNow; }
+    }
+}
