@@ -34,8 +34,7 @@ namespace Obsalin
 
         public async Task Start()
         {
-            // Nothing is awaited, so the task completes when FrmPlugin.Start returns.
-            FrmPlugin.Start();
+            await FrmPlugin.Start();
         }
 
         public void Stop()
