@@ -11,15 +11,14 @@ internal class Module1
     {
         if (Assembly.GetExecutingAssembly().FullName == Assembly.GetCallingAssembly().FullName)
         {
-            StringBuilder x = new StringBuilder();
-            string s = text;
-            for (int num = 0; num < s.Length; num++)
+            StringBuilder result = new StringBuilder();
+            for (int num = 0; num < text.Length; num++)
             {
-                char c = s[num];
+                char c = text[num];
                 // The cast to char keeps only the key's low 16 bits.
-                x.Append((char)(c ^ key));
+                result.Append((char)(c ^ key));
             }
-            return x.ToString();
+            return result.ToString();
         }
         return null;
     }
