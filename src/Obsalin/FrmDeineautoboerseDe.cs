@@ -16,8 +16,6 @@ namespace Obsalin
 {
     public class FrmDeineautoboerseDe : Form
     {
-        private readonly dynamic frmMenu;
-
         private readonly DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true };
 
         private readonly ListBox logList = new ListBox { Dock = DockStyle.Bottom, Height = 150, DisplayMember = "Message" };
@@ -32,7 +30,6 @@ namespace Obsalin
 
         public FrmDeineautoboerseDe(Account account, dynamic frmMenu)
         {
-            this.frmMenu = frmMenu;
             Session = new AppSession(account.Code, account.Name, account.Settings);
             Controls.Add(grid);
             Controls.Add(logList);

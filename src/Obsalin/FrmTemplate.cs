@@ -7,11 +7,8 @@ namespace Obsalin
 {
     public class FrmTemplate : Form
     {
-        private readonly dynamic frmMenu;
-
         public FrmTemplate(Account account, dynamic frmMenu, FrmDeineautoboerseDe frmPlugin)
         {
-            this.frmMenu = frmMenu;
             Text = account.Code + " " + account.Name;
             Width = 800;
             Height = 600;
